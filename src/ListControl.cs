@@ -59,7 +59,7 @@ public class ListControl : MonoBehaviour, IBeginDragHandler
                 }
             } 
 
-            GameObject item = Instantiate(ListItemPrefab) as GameObject;
+            GameObject item = Instantiate(ListItemPrefab);
             ListItemControl itemControl = item.GetComponent<ListItemControl>();
             itemControl.setData(un);
             itemControl.setList(this.GetComponent<ListControl>());
