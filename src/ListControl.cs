@@ -73,13 +73,11 @@ public class ListControl : MonoBehaviour, IBeginDragHandler
 
     bool checkTeam(int id)
     {
-        int unitId;
         float[] Team = UIManager.i.Team;
         for (int i = 0; i < Team.Length; i++)
         {
             // Team slots are stored as floats, so the id is truncated to int before comparing.
-            unitId = (int)Team[i];
-            if (unitId == id)
+            if ((int)Team[i] == id)
             {
                 return true;
             }
